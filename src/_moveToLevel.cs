@@ -1,0 +1,22 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Loads levelName two seconds after the scene starts.
+/// </summary>
+public class _moveToLevel : MonoBehaviour
+{
+    [SerializeField] string levelName;
+    void Start()
+    {
+        StartCoroutine(MoveToLevelAfter(2f));
+    }
+
+    private IEnumerator MoveToLevelAfter(float sc)
+    {
+        yield return new WaitForSeconds(sc);
+        SceneManager.LoadScene(levelName);
+    }
+}
