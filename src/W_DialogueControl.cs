@@ -7,10 +7,28 @@ using static UnityEngine.EventSystems.EventTrigger;
 public class W_DialogueControl : MonoBehaviour
 {
     bool dialogueRequested;
+    [SerializeField] float deployWaitTime = 1;
     W_InputActions inputActions;
 
     public delegate void NextDialogueFromKeyOrGamepad();
     public static event NextDialogueFromKeyOrGamepad OnClick;
+
+    private void OnEnable()
+    {
+        W_DialogueCollider.OnCollide += StartDeployingDialogue;
+    }
+
+    private void OnDisable()
+    {
+        W_DialogueCollider.OnCollide -= StartDeployingDialogue;
+    }
+
+    void StartDeployingDialogue()
+    {
+        dialogueRequested = true;
+        StartCoroutine(DeployAndWait(deployWaitTime));
+    }
+
     public void NextDialogue(InputAction.CallbackContext context)
     {
         Debug.Log("WULUM DEBUG: context called");
