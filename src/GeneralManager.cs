@@ -1,8 +1,9 @@
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 /// <summary>
 /// The level's manager, reached through GeneralManager.instance; holds the lives the level starts
-/// with.
+/// with and stores the level being played, for W_RestartLevelBttn.
 /// </summary>
 public class GeneralManager : MonoBehaviour
 {
@@ -13,5 +14,10 @@ public class GeneralManager : MonoBehaviour
     void Awake()
     {
         instance = this;
+    }
+
+    void Start()
+    {
+        PlayerPrefs.SetString(MyTags.CurrentPlayingScene, SceneManager.GetActiveScene().name);
     }
 }

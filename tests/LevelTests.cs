@@ -1,5 +1,6 @@
 using MoreMountains.CorgiEngine;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 public class LevelTests : SceneTest
@@ -18,5 +19,18 @@ public class LevelTests : SceneTest
         Assert.Equal(3, GameManager.Instance.CurrentLives);
         Assert.Equal(3, GameManager.Instance.MaximumLives);
         Assert.Equal(new[] { true, true, true }, hearts.Hearts);
+    }
+
+    [Fact]
+    public void RestartAfterGameOverGoesBackToTheLevelLastPlayed()
+    {
+        SceneManager.LoadScene("Level_02");
+        Engine.Add<GeneralManager>(new GameObject("GeneralManager"));
+        Engine.Frame(0.5f);
+        SceneManager.LoadScene("GameOver");
+
+        Engine.Add<W_RestartLevelBttn>(new GameObject("RestartButton")).RestartLastLevel();
+
+        Assert.Equal("Level_02", SceneManager.GetActiveScene().name);
     }
 }
