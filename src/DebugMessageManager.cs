@@ -32,6 +32,7 @@ public class DebugMessageManager : MonoBehaviour
         if (instance && instance != this)
         {
             Destroy(gameObject);
+            return;
         }
 
         instance = this;

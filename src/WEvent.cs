@@ -18,10 +18,12 @@ public class WEvent : ScriptableObject
 
     public void Occurred()
     {
-        // Calls listeners in registration order; one registered twice is called twice.
-        for(int x = 0; x < elisteners.Count; x++)
+        // Calls the listeners registered when it occurs, in registration order; one registered
+        // twice is called twice. A copy is walked, so a listener that unregisters skips no other.
+        List<WEventListener> listeners = new List<WEventListener>(elisteners);
+        for(int x = 0; x < listeners.Count; x++)
         {
-            elisteners[x].OnEventOccurs();
+            listeners[x].OnEventOccurs();
         }
     }
 

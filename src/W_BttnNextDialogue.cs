@@ -41,9 +41,7 @@ public class W_BttnNextDialogue : MonoBehaviour
         {
             Debug.Log("JALVIZA DEBUG: last dialogue");
             dialoguesBox.gameObject.SetActive(false);
-            // Raised with no null check, so at least one subscriber must be registered when the
-            // last dialogue closes.
-            OnClick();
+            OnClick?.Invoke();
         }
     }
 }

@@ -37,7 +37,7 @@ public class W_DialogueControl : MonoBehaviour
         if (context.performed)
         {
             Debug.Log("WULUM DEBUG: Next dialogue called");
-            OnClick();
+            OnClick?.Invoke();
         }
     }
     public void EndDeployingDialogue()

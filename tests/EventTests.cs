@@ -23,11 +23,14 @@ public class EventTests : SceneTest
         var gEvent = ScriptableObject.CreateInstance<WEvent>();
         Listen(gEvent, "first");
         Listen(gEvent, "disabled").enabled = false;
+        var once = Listen(gEvent, "once");
+        once.response.AddListener(() => once.gameObject.SetActive(false));
         Listen(gEvent, "last");
 
         gEvent.Occurred();
+        gEvent.Occurred();
 
-        Assert.Equal(new[] { "first", "last" }, heard);
+        Assert.Equal(new[] { "first", "once", "last", "first", "last" }, heard);
     }
 
     [Fact]
@@ -178,6 +181,7 @@ public class EventTests : SceneTest
         var trigger = new GameObject("DialogueTrigger");
         var collider = Engine.Add<W_DialogueCollider>(trigger, "objectsToEnableOnCollision", new[] { marker }, "dialogueSet", box);
 
+        control.NextDialogue(new InputAction.CallbackContext { performed = true });
         collider.EnableDialogue();
         Assert.True(marker.activeSelf && box.activeSelf && line1.activeSelf);
 
@@ -190,5 +194,9 @@ public class EventTests : SceneTest
         control.NextDialogue(new InputAction.CallbackContext { performed = true });
         Assert.False(box.activeSelf);
         Assert.False(trigger.activeSelf);
+
+        box.SetActive(true);
+        control.NextDialogue(new InputAction.CallbackContext { performed = true });
+        Assert.False(box.activeSelf);
     }
 }

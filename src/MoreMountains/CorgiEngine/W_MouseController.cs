@@ -19,14 +19,14 @@ public class W_MouseController : MonoBehaviour
             LookForResumeBttn();
         }
         // ativa o pause 
-        if(Input.GetMouseButtonDown(1)){
+        if(resumeBttn != null && Input.GetMouseButtonDown(1)){
             // Right and middle clicks both trigger the pause button's action.
             resumeBttn.GetComponent<PauseButton>().PauseButtonAction();
         }
 
 
         // ativa o pause 
-        if(Input.GetMouseButtonDown(2)){
+        if(resumeBttn != null && Input.GetMouseButtonDown(2)){
             resumeBttn.GetComponent<PauseButton>().PauseButtonAction();
         }
     }
