@@ -8,7 +8,7 @@ public class W_RestartLevelBttn : MonoBehaviour
 {
     public void RestartLastLevel() {
         // Reloads the scene whose name is stored in PlayerPrefs under CurrentPlayingScene.
-        MMSingleton<LevelManager>.Instance.GotoLevel(PlayerPrefs.GetString("CurrentPlayingScene"),true,true);
+        MMSingleton<LevelManager>.Instance.GotoLevel(PlayerPrefs.GetString(MyTags.CurrentPlayingScene),true,true);
     }
 }
 }

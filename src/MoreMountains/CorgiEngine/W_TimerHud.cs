@@ -57,7 +57,7 @@ public class W_TimerHud : MonoBehaviour
             // The best time is stored in seconds under the scene name, and the formatted text
             // under the scene name plus SceneSavedRecord.
             PlayerPrefs.SetInt(currentSceneName, totalOfSeconds);
-            PlayerPrefs.SetString(currentSceneName + "SceneSavedRecord", timerTxt.text);
+            PlayerPrefs.SetString(currentSceneName + MyTags.SceneSavedRecord, timerTxt.text);
             
         }
         else
@@ -67,7 +67,7 @@ public class W_TimerHud : MonoBehaviour
             if (totalOfSeconds < savedRecord)
             {
                 PlayerPrefs.SetInt(currentSceneName, totalOfSeconds);
-                PlayerPrefs.SetString(currentSceneName + "SceneSavedRecord", timerTxt.text);
+                PlayerPrefs.SetString(currentSceneName + MyTags.SceneSavedRecord, timerTxt.text);
             }
         }
     }
