@@ -87,7 +87,7 @@ public class SpawnerManager : MonoBehaviour
     {
         // The upper bound is exclusive, so every prefab index can be picked.
         int randomPosToSpawn = UnityEngine.Random.Range(0, objectsToSpawn.Length);
-        GameObject spawnneObject = Instantiate(objectsToSpawn[randomPosToSpawn], spawnPos.position, Quaternion.identity);
+        Instantiate(objectsToSpawn[randomPosToSpawn], spawnPos.position, Quaternion.identity);
 
     }
 

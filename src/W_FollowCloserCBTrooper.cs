@@ -47,8 +47,7 @@ public class W_FollowCloserCBTrooper : MonoBehaviour
                 // frame time is.
                 currentSpeed += math.min(acceleration * Time.deltaTime, 1);
             }
-            Vector2 transPos = Vector2.MoveTowards(transform.position, nextTarget.transform.position, currentSpeed * Time.deltaTime);
-            transform.position = transPos;
+            transform.position = Vector2.MoveTowards(transform.position, nextTarget.transform.position, currentSpeed * Time.deltaTime);
         }
     }
 
