@@ -45,8 +45,8 @@ public class DebugMessageManager : MonoBehaviour
         instance = null;
     }
 
-    public void PresentMessage(string messa)
+    public void PresentMessage(string message)
     {
-        debugTextUI.text = messa;
+        debugTextUI.text = message;
     }
 }

@@ -14,9 +14,9 @@ public class _moveToLevel : MonoBehaviour
         StartCoroutine(MoveToLevelAfter(2f));
     }
 
-    private IEnumerator MoveToLevelAfter(float sc)
+    private IEnumerator MoveToLevelAfter(float seconds)
     {
-        yield return new WaitForSeconds(sc);
+        yield return new WaitForSeconds(seconds);
         SceneManager.LoadScene(levelName);
     }
 }
